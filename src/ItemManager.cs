@@ -141,8 +141,8 @@ public class ItemManager : MonoBehaviour
     public int kami_In;
     public int kami2_In;
     /// <summary>
-    /// This field is checked by Push_About_Item_End. The timed sequences below set the field of the
-    /// same name on MoveManager, not this one.
+    /// Nothing sets or reads this field. The timed sequences below set the field of the same name on
+    /// MoveManager, and Push_About_Item_End reads that one.
     /// </summary>
     public int NoBack_In;
 
@@ -2176,11 +2176,11 @@ public class ItemManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Closing does nothing while this object's NoBack_In is nonzero.
+    /// Closing does nothing while MoveManager's NoBack_In is nonzero.
     /// </summary>
     public void Push_About_Item_End()
     {
-        if (NoBack_In == 0)
+        if (conect.GetComponent<MoveManager>().NoBack_In == 0)
         {
             // Moving the panel to x = -500 is how it is hidden. Push_About_Item shows it by moving
             // it to (0, 40).

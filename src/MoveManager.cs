@@ -2833,13 +2833,13 @@ public class MoveManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Pages 2–9 step back by one. Page 0 moves to 1 and page 1 to 0.
+    /// Pages 1–9 step back by one. Page 0 goes round to 9.
     /// </summary>
     public void AAPush_Book1_2()
     {
         if (Book1_Go.GetComponent<Image>().sprite == Book1_Sp[0])
         {
-            Book1_Go.GetComponent<Image>().sprite = Book1_Sp[1];
+            Book1_Go.GetComponent<Image>().sprite = Book1_Sp[9];
         }
         else if (Book1_Go.GetComponent<Image>().sprite == Book1_Sp[1])
         {
@@ -2903,8 +2903,8 @@ public class MoveManager : MonoBehaviour
 
     public void CLEAR_Display()
     {
-        // x = 500 brings Title_Clear into view by position, the same way the overlays are shown.
-        Title_Clear.transform.localPosition = new Vector3(500f, 0f, 0f);
+        // x = 0 brings Title_Clear into view by position, the same way the overlays are shown.
+        Title_Clear.transform.localPosition = new Vector3(0f, 0f, 0f);
         Clear_fadein.SetActive(true);
         Invoke("congratulation", 4f);
 
