@@ -130,7 +130,8 @@ public class Scene
     /// </summary>
     public string Tap(string name, string argument = null)
     {
-        List<MonoBehaviour> targets = scripts.Where(s => s.GetType().GetMethod(name) is MethodInfo m && m.DeclaringType == s.GetType() && m.GetParameters().Length == (argument == null ? 0 : 1)).ToList();
+        List<(MonoBehaviour script, MethodInfo method)> targets = scripts.Select(s => (script: s, method: s.GetType().GetMethod(name)))
+            .Where(t => t.method != null && t.method.DeclaringType == t.script.GetType() && t.method.GetParameters().Length == (argument == null ? 0 : 1)).ToList();
         if (targets.Count == 0)
         {
             return "unknown command: " + name;
@@ -139,9 +140,9 @@ public class Scene
         {
             return "refused: No_Back covers the controls";
         }
-        foreach (MonoBehaviour script in targets)
+        foreach ((MonoBehaviour script, MethodInfo method) in targets)
         {
-            script.GetType().GetMethod(name).Invoke(script, argument == null ? null : new object[] { argument });
+            method.Invoke(script, argument == null ? null : new object[] { argument });
         }
         Frame();
         return null;
@@ -154,10 +155,11 @@ public class Scene
     public List<string> Changes()
     {
         List<string> lines = new List<string>();
-        if (ViewLine() != seenView)
+        string view = ViewLine();
+        if (view != seenView)
         {
-            lines.Add(ViewLine());
-            seenView = ViewLine();
+            lines.Add(view);
+            seenView = view;
         }
         foreach (GameObject thing in Engine.objects.Where(o => o != moveManager.move))
         {

@@ -29,8 +29,9 @@ public class ButtonPassManager : MonoBehaviour
 
     public void PushButton(string button)
     {
-        int lockNo = int.Parse(button.Split(':')[0]);
-        char symbol = button.Split(':')[1][0];
+        string[] parts = button.Split(':');
+        int lockNo = int.Parse(parts[0]);
+        char symbol = parts[1][0];
         buttonNo = Count(pass[lockNo], buttonNo, symbol);
         if (pass2[lockNo] != null)
         {
