@@ -126,7 +126,8 @@ public class Scene
     /// <summary>
     /// A tap on the button that calls the named public method, with its argument where it takes
     /// one, on each script that has it (both have All); one frame runs after it. Returns null, or
-    /// why nothing ran.
+    /// why nothing ran. An exception that a handler throws, on an argument its buttons never pass,
+    /// is returned as an error and the game plays on, as Unity logs it and plays on.
     /// </summary>
     public string Tap(string name, string argument = null)
     {
@@ -142,7 +143,14 @@ public class Scene
         }
         foreach ((MonoBehaviour script, MethodInfo method) in targets)
         {
-            method.Invoke(script, argument == null ? null : new object[] { argument });
+            try
+            {
+                method.Invoke(script, argument == null ? null : new object[] { argument });
+            }
+            catch (TargetInvocationException e)
+            {
+                return "error: " + e.InnerException.Message;
+            }
         }
         Frame();
         return null;

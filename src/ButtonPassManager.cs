@@ -9,7 +9,8 @@ using UnityEngine;
 public class ButtonPassManager : MonoBehaviour
 {
     /// <summary>
-    /// How many symbols of pass[N] have been entered in order. A wrong symbol sets it back to 0.
+    /// How many symbols of pass[N] have been entered in order. A wrong symbol starts the count
+    /// again, from itself.
     /// </summary>
     public int buttonNo;
     /// <summary>
@@ -44,7 +45,8 @@ public class ButtonPassManager : MonoBehaviour
     }
 
     /// <summary>
-    /// The next right symbol adds one to the count; any other sets it back to 0.
+    /// The next right symbol adds one to the count; any other starts it again, at 1 where it is
+    /// the code's first symbol and at 0 otherwise.
     /// </summary>
     int Count(string code, int entered, char symbol)
     {
@@ -52,6 +54,6 @@ public class ButtonPassManager : MonoBehaviour
         {
             return entered + 1;
         }
-        return 0;
+        return code[0] == symbol ? 1 : 0;
     }
 }

@@ -47,10 +47,13 @@ public class RuleTests
     {
         Scene scene = NewGame().Taps("PushButton 1:2", "AButton_Pass_Open1");
         Assert.Equal(0, scene.moveManager.t1open);
-        scene.Taps("PushButton 1:1", "AButton_Pass_Open1");
+        Assert.StartsWith("error: ", scene.Tap("PushButton", "1"));
+        scene.Taps("PushButton 1:1", "PushButton 1:1", "AButton_Pass_Open1");
         Assert.Equal(1, scene.moveManager.t1open);
         scene.Taps("PushButton 3:1", "PushButton 3:2", "PushButtonBack", "PushButton 3:3", "PushButton 3:4", "PushButton 3:5", "AButton_Pass_Open3");
         Assert.Equal(0, scene.moveManager.t3open);
+        scene.Taps("PushButton 3:1", "PushButton 3:2", "PushButton 3:1", "PushButton 3:2", "PushButton 3:3", "PushButton 3:4", "PushButton 3:5", "AButton_Pass_Open3");
+        Assert.Equal(1, scene.moveManager.t3open);
         scene.Taps("PushButton 9:5", "PushButton 9:4", "PushButton 9:3", "PushButton 9:2", "PushButton 9:1", "AButton_Pass_Open9");
         Assert.Equal(1, scene.moveManager.t9open);
     }
