@@ -82,7 +82,6 @@ public class MoveManager : MonoBehaviour
     public int door = 0;
 
     string wallNo;
-    static Dictionary<string, int> ar;
 
 
 
