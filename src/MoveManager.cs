@@ -943,9 +943,8 @@ public class MoveManager : MonoBehaviour
     public void AAAPushButtonSkakureopen()
     {
 
-        // Needs item 16 held and item_Flame_Set equal to 6 (presumably the selected inventory
-        // slot). On success it sets kakure_In, so later visits take the shortcut in
-        // AAAPushButtonSkakure().
+        // Needs item 16 held and slot 6 selected (item_Flame_Set equal to 6). On success it sets
+        // kakure_In, so later visits take the shortcut in AAAPushButtonSkakure().
         if (conect2.GetComponent<ItemManager>().item_Flame_Set == 6 && conect2.GetComponent<ItemManager>().haveItem16 == 1)
         {
             wallNo = "SKAKUREOPEN";
