@@ -3,12 +3,12 @@ using Xunit;
 using static Play;
 
 /// <summary>
-/// One test for each job of ../shared/JOBS.md, played through the example's scene.
+/// One test for each job of the scene's scripts, played through the example's scene.
 /// </summary>
 public class JobTests
 {
     [Fact]
-    public void J1_TurnAround()
+    public void TurnAround()
     {
         Scene scene = NewGame().Taps("PushButtonRight");
         Assert.Equal("WALL_RIGHT", scene.View);
@@ -23,7 +23,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J2_LookCloserAndGoBack()
+    public void LookCloserAndGoBack()
     {
         Scene scene = NewGame().Taps("PushButtonRight", "APushButtonGenkan", "APushButtonGeta");
         Assert.Equal("GETA", scene.View);
@@ -36,7 +36,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J3_PickUp()
+    public void PickUp()
     {
         Scene scene = NewGame().Taps("Push_Item2Get");
         Assert.Equal(1, scene.itemManager.haveItem2);
@@ -52,7 +52,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J4_SelectASlot()
+    public void SelectASlot()
     {
         Scene scene = NewGame().Taps("PushItem2sentaku");
         Assert.Equal(0, scene.itemManager.item_Flame_Set);
@@ -63,7 +63,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J5_Examine()
+    public void Examine()
     {
         Scene scene = NewGame().Taps("Push_Item3Get", "PushItem3sentaku", "Push_About_Item");
         Assert.Equal("(0, 40, 0)", At(scene.itemManager.Item_Panel));
@@ -78,7 +78,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J6_ExamineAndCombine()
+    public void ExamineAndCombine()
     {
         Scene scene = NewGame().Taps("Push_Item15Get", "Push_Item17Get", "PushItem5sentaku", "Push_About_Item", "PushItem7sentaku", "Push_About_Item_Change");
         ItemManager items = scene.itemManager;
@@ -103,7 +103,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J7_UseAnItem()
+    public void UseAnItem()
     {
         Scene scene = NewGame().Taps("Push_Item1Get", "PushItem1sentaku", "AFire_ari");
         Assert.Equal(1, scene.itemManager.fire_In);
@@ -115,7 +115,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J8_TimedItemSteps()
+    public void TimedItemSteps()
     {
         Scene scene = NewGame();
         ItemManager items = scene.itemManager;
@@ -146,7 +146,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J9_CodeLocks()
+    public void CodeLocks()
     {
         Scene scene = NewGame().Taps("APushButtonKakezikupass", "PushButton 3:1", "PushButton 3:2", "PushButton 3:9", "PushButton 3:3", "PushButton 3:4", "PushButton 3:5", "AButton_Pass_Open3");
         Assert.Equal(0, scene.moveManager.t3open);
@@ -162,7 +162,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J10_Door()
+    public void Door()
     {
         Scene scene = NewGame().Taps("AButton_Move");
         Assert.Equal(new[] { "open" }, Sounds());
@@ -173,7 +173,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J11_StairsAndLadder()
+    public void StairsAndLadder()
     {
         Scene scene = NewGame();
         scene.itemManager.key2_In = 1;
@@ -194,7 +194,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J12_MoonViewing()
+    public void MoonViewing()
     {
         Scene scene = NewGame();
         scene.itemManager.dango_In = 1;
@@ -214,7 +214,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J13_Dig()
+    public void Dig()
     {
         Scene scene = NewGame();
         scene.itemManager.water_In = 1;
@@ -227,7 +227,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J14_ReadTheBook()
+    public void ReadTheBook()
     {
         Scene scene = NewGame().Taps("AAPush_Book1_1");
         Assert.Same(scene.moveManager.Book1_Sp[1], Shows(scene.moveManager.Book1_Go));
@@ -240,7 +240,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J15_Escape()
+    public void Escape()
     {
         Scene scene = NewGame().Taps("Push_Item25Get", "PushItem5sentaku", "AApushButton_Door");
         Assert.Equal(1, scene.moveManager.door);
@@ -258,7 +258,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J16_ReviewAndAnotherGame()
+    public void ReviewAndAnotherGame()
     {
         NewGame().Taps("AAPush_Review", "AAPush_Another");
         Assert.StartsWith("https://", Engine.openedURL);
@@ -266,7 +266,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J17_Music()
+    public void Music()
     {
         Scene scene = NewGame().Taps("AABgmOnOff");
         Assert.False(scene.moveManager.BGM.activeSelf);
@@ -278,7 +278,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J18_SavedProgress()
+    public void SavedProgress()
     {
         Scene scene = NewGame().Taps("Push_Item16Get", "PushItem6sentaku", "AKey2_ari", "PushItem6sentaku", "AAAPushButtonSkakureopen", "PushButton 1:1", "AButton_Pass_Open1", "PushButtonRight");
         scene.moveManager.hare_In = 1;
@@ -297,7 +297,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J19_NewGame()
+    public void StartANewGame()
     {
         Scene scene = NewGame().Taps("Push_Item2Get", "PushItem2sentaku", "AKey_ari", "PushButton 1:1", "AButton_Pass_Open1", "All");
         Assert.Equal(0, scene.itemManager.haveItem2 + scene.itemManager.key_In + scene.moveManager.t1open);
